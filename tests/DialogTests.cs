@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using EvnoMex;
+using Xunit;
+
+public class DialogTests : IDisposable
+{
+    internal readonly string Dir = Path.Combine(Path.GetTempPath(), "evnomex-" + Guid.NewGuid().ToString("N"));
+
+    public DialogTests() { Directory.CreateDirectory(Dir); }
+
+    public void Dispose() { Directory.Delete(Dir, true); }
+
+    // The dialog as the program makes it: each list after a first entry that stands for none.
+    internal static FormFillSinksPlus Open(List<string> dems, List<string> drains = null, List<string> culverts = null)
+    {
+        var previous = new List<string> { "(none)" };
+        previous.AddRange(dems);
+        var form = new FormFillSinksPlus(new Registration("FillSinksPlus"), dems, previous, drains ?? new List<string> { "(none)" }, culverts ?? new List<string> { "(none)" }, 0, 0);
+        form.Show();
+        return form;
+    }
+
+    internal static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
+
+    [Fact]
+    public void ProposesOutputNamesCountingUpPastExistingFiles()
+    {
+        var dems = new List<string> { Path.Combine(Dir, "a.tif"), Path.Combine(Dir, "b.dem.tif") };
+        File.WriteAllText(Path.Combine(Dir, "b.dem_FillDepth.tif"), "");
+        File.WriteAllText(Path.Combine(Dir, "b.dem_Modified0.tif"), "");
+        using (var form = Open(dems))
+        {
+            Assert.Equal(new[] { "a_Modified.tif", "a_Filled.tif", "a_FillDepth.tif" }, new[] { form.fileNameMod, form.fileNameWe, form.fileNameWd });
+            Find<ComboBox>(form, "comboBox_DEM").SelectedIndex = 1;
+            Assert.Equal(new[] { "b.dem_Modified1.tif", "b.dem_Filled1.tif", "b.dem_FillDepth1.tif" }, new[] { form.fileNameMod, form.fileNameWe, form.fileNameWd });
+            Assert.Equal(Dir, form.filePathSe);
+            Assert.Equal("b.dem_Filled1.tif", Find<TextBox>(form, "textBox_DEM_Filled").Text);
+        }
+    }
+
+    [Fact]
+    public void ExecuteTakesTheValuesAndLocksTheInputs()
+    {
+        using (var form = Open(new List<string> { Path.Combine(Dir, "a.tif") }))
+        {
+            Find<TextBox>(form, "textBox_SlopeH").Text = "-0.5";
+            Find<TextBox>(form, "textBox_DEM_Filled").Text = " mine.tif ";
+            Find<Button>(form, "button_fill").PerformClick();
+            Assert.True(form.OkExecuted);
+            Assert.False(form.OkAborted);
+            Assert.Equal(0.5f, form.slopeH);
+            Assert.Equal("mine.tif", form.fileNameWe);
+            Assert.False(Find<ComboBox>(form, "comboBox_DEM").Enabled);
+            Assert.True(Find<TextBox>(form, "textBox_SlopeH").ReadOnly);
+            Find<Button>(form, "buttonAbort").PerformClick();
+            Assert.True(form.OkAborted);
+        }
+    }
+
+    [Fact]
+    public void AboutStaysUnregisteredWithACodeFile()
+    {
+        var registration = new Registration("FillSinksPlus");
+        registration.FilePath = new[] { "", Dir };
+        File.WriteAllText(Path.Combine(Dir, "FillSinksPlus.lic"), "ABCD-1234");
+        registration.VerifyCodeInFile();
+        Assert.False(registration.OkRegistered);
+        using (var about = new FormAbout(registration, "Tool"))
+        {
+            Assert.Contains("FillSinksPlus.lic is not valid", Find<Label>(about, "label_Registration").Text);
+        }
+    }
+}
