@@ -23,11 +23,32 @@ namespace EvnoMex
         public double Y0;   // world y of the top edge of row 0
         FieldValue[][] _tags = new FieldValue[GeoTags.Length][];
 
+        static Tiff.TiffExtendProc _parentExtender;
+
+        // LibTiff reads and writes only the tags it knows: the GeoTIFF and no-data tags are made
+        // known to every file it opens.
+        static GeoTiff()
+        {
+            _parentExtender = Tiff.SetTagExtender(tif =>
+            {
+                tif.MergeFieldInfo(Array.ConvertAll(GeoTags, tag => new TiffFieldInfo(tag, TiffFieldInfo.Variable, TiffFieldInfo.Variable,
+                    tag == TiffTag.GEOTIFF_GEOKEYDIRECTORYTAG ? TiffType.SHORT : tag >= TiffTag.GEOTIFF_GEOASCIIPARAMSTAG ? TiffType.ASCII : TiffType.DOUBLE,
+                    FieldBit.Custom, true, tag < TiffTag.GEOTIFF_GEOASCIIPARAMSTAG, tag.ToString())), GeoTags.Length);
+                _parentExtender?.Invoke(tif);
+            });
+        }
+
+        public static Tiff Open(string path, string mode)
+        {
+            Tiff tif = Tiff.Open(path, mode);
+            if (tif == null) throw new IOException("Cannot open " + path);
+            return tif;
+        }
+
         public static GeoTiff Read(string path)
         {
-            using (Tiff tif = Tiff.Open(path, "r"))
+            using (Tiff tif = Open(path, "r"))
             {
-                if (tif == null) throw new IOException("Cannot open " + path);
                 GeoTiff g = new GeoTiff();
                 g.nX = tif.GetField(TiffTag.IMAGEWIDTH)[0].ToInt();
                 g.nY = tif.GetField(TiffTag.IMAGELENGTH)[0].ToInt();
@@ -64,7 +85,7 @@ namespace EvnoMex
         // Writes z, a grid of the same size, with this raster's georeferencing and no-data tags.
         public void Write(string path, float[] z)
         {
-            using (Tiff tif = Tiff.Open(path, "w"))
+            using (Tiff tif = Open(path, "w"))
             {
                 tif.SetField(TiffTag.IMAGEWIDTH, nX);
                 tif.SetField(TiffTag.IMAGELENGTH, nY);

@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using EvnoMex;
+
+// A temporary folder for each test, and the dialog opened as the program opens it.
+public abstract class TempFolderTest : IDisposable
+{
+    internal readonly string Dir = Path.Combine(Path.GetTempPath(), "evnomex-" + Guid.NewGuid().ToString("N"));
+
+    protected TempFolderTest() { Directory.CreateDirectory(Dir); }
+
+    public void Dispose() { Directory.Delete(Dir, true); }
+
+    // Each list after a first entry that stands for none.
+    internal static FormFillSinksPlus Open(List<string> dems, List<string> drains = null, List<string> culverts = null)
+    {
+        var previous = new List<string> { "(none)" };
+        previous.AddRange(dems);
+        var form = new FormFillSinksPlus(new Registration("FillSinksPlus"), dems, previous, drains ?? new List<string> { "(none)" }, culverts ?? new List<string> { "(none)" }, 0, 0);
+        form.Show();
+        return form;
+    }
+
+    internal static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
+}
