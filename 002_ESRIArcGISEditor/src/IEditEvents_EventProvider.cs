@@ -12,7 +12,7 @@ namespace ESRI.ArcGIS.Editor
     /// connection point is looked up on the first add and released when the last helper is removed,
     /// so it lives only while at least one handler is subscribed.
     /// </summary>
-    internal sealed class IEditEvents_EventProvider : IEditEvents_Event, IDisposable
+    internal sealed partial class IEditEvents_EventProvider : IEditEvents_Event, IDisposable
     {
         /// <summary>
         /// Set once in the constructor and kept for the provider's lifetime. Init uses it again
@@ -856,11 +856,12 @@ namespace ESRI.ArcGIS.Editor
         }
 
         /// <summary>
-        /// Subscriptions are left as they are here; handlers stay advised until removed through the
-        /// remove methods. The call only suppresses finalization.
+        /// Unadvises every handler still subscribed and lets the connection point go, then keeps
+        /// the GC from finalizing this object as well.
         /// </summary>
         public void Dispose()
         {
+            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }

@@ -8,7 +8,7 @@ namespace ESRI.ArcGIS.Editor
 	//This class supports the event interface for COM events and 
 	//hides the implementation details.
 	//
-	internal sealed class ITraverseWindowEvents_EventProvider : ITraverseWindowEvents_Event, IDisposable
+	internal sealed partial class ITraverseWindowEvents_EventProvider : ITraverseWindowEvents_Event, IDisposable
 	{
 		/// <summary>
 		/// Set once by the constructor. The connection point itself is looked up only when the

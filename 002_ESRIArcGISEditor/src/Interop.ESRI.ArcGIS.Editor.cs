@@ -12,13 +12,15 @@ namespace ESRI.ArcGIS.Editor
     using ESRI.ArcGIS.Display;
     using ESRI.ArcGIS.esriSystem;
     using ESRI.ArcGIS.Geometry;
+    using IConnectionPoint = System.Runtime.InteropServices.ComTypes.IConnectionPoint;
+    using IConnectionPointContainer = System.Runtime.InteropServices.ComTypes.IConnectionPointContainer;
 
     /// <summary>
     /// Forwards the attribute window's native connection-point events to managed delegates. Each
     /// subscribed handler gets its own sink object and its own native connection. All add and
     /// remove calls lock on this instance.
     /// </summary>
-    internal sealed class IAttributeWindowEvents_EventProvider : IAttributeWindowEvents_Event, IDisposable
+    internal sealed partial class IAttributeWindowEvents_EventProvider : IAttributeWindowEvents_Event, IDisposable
     {
         /// <summary>
         /// Set once by the constructor. The connection point is looked up from it only when the
@@ -341,7 +343,7 @@ namespace ESRI.ArcGIS.Editor
     /// Forwards the edit tool's move events to managed delegates. It uses one sink and one native
     /// connection per handler, and locks on this instance.
     /// </summary>
-    internal sealed class IEditToolEvents_EventProvider : IEditToolEvents_Event, IDisposable
+    internal sealed partial class IEditToolEvents_EventProvider : IEditToolEvents_Event, IDisposable
     {
         private IConnectionPointContainer m_ConnectionPointContainer;
         private ArrayList m_aEventSinkHelpers;
@@ -575,9 +577,7 @@ namespace ESRI.ArcGIS.Editor
         /// <summary>
         /// The native side returns a BSTR, which the marshaller turns into a managed string.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern string get_Name();
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Shutdown();
         /// <summary>

@@ -1,0 +1,13 @@
+// Stand-in for the editor host application's Geodatabase types, which are not on this machine: only
+// the types that 002_ESRIArcGISEditor names, with members only where it implements one explicitly.
+namespace ESRI.ArcGIS.Geodatabase
+{
+    public interface IEnumFeature { }
+    public interface IFeature { }
+    public interface IFeatureClass { }
+    public interface IFeatureConstruction { }
+    public interface IObject { }
+    public interface IObjectClassEvents { }
+    public interface IRow { }
+    public interface IWorkspace { }
+}
