@@ -13,14 +13,20 @@ public abstract class TempFolderTest : IDisposable
 
     public void Dispose() { Directory.Delete(Dir, true); }
 
-    // Each list after a first entry that stands for none.
+    // As the program opens it: each list after a first entry that stands for none.
     internal static FormFillSinksPlus Open(List<string> dems, List<string> drains = null, List<string> culverts = null)
     {
-        var previous = new List<string> { "(none)" };
-        previous.AddRange(dems);
-        var form = new FormFillSinksPlus(new Registration("FillSinksPlus"), dems, previous, drains ?? new List<string> { "(none)" }, culverts ?? new List<string> { "(none)" }, 0, 0);
+        var form = new FormFillSinksPlus(new Registration("FillSinksPlus"), dems, Offer(dems), Offer(drains).ConvertAll(Path.GetFileName),
+            Offer(culverts).ConvertAll(Path.GetFileName), 0, 0);
         form.Show();
         return form;
+    }
+
+    static List<string> Offer(List<string> paths)
+    {
+        var offered = new List<string> { "(none)" };
+        if (paths != null) offered.AddRange(paths);
+        return offered;
     }
 
     internal static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];

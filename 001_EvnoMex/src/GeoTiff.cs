@@ -82,6 +82,14 @@ namespace EvnoMex
             }
         }
 
+        // The index of the cell that holds the world point (x, y), or -1 outside the grid.
+        public long Cell(double x, double y)
+        {
+            double kx = Math.Floor((x - X0) / dX);
+            double ky = Math.Floor((Y0 - y) / dY);
+            return kx < 0 || ky < 0 || kx >= nX || ky >= nY ? -1 : (long)ky * nX + (long)kx;
+        }
+
         // Writes z, a grid of the same size, with this raster's georeferencing and no-data tags.
         public void Write(string path, float[] z)
         {

@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using NetTopologySuite.Geometries;
+using NetTopologySuite.IO.Esri;
 
 namespace EvnoMex
 {
@@ -19,7 +21,9 @@ namespace EvnoMex
                 return 1;
             }
             List<string> shps = args.Where(a => a.EndsWith(".shp", StringComparison.OrdinalIgnoreCase)).Select(Path.GetFullPath).ToList();
-            List<string> drains = shps, culverts = shps;
+            // Point files are offered as drains, line files as culverts.
+            List<string> drains = shps.Where(p => Shapefile.GetShapeType(p).IsPoint() || Shapefile.GetShapeType(p).IsMultiPoint()).ToList();
+            List<string> culverts = shps.Where(p => Shapefile.GetShapeType(p).IsPolyLine()).ToList();
 
             Application.EnableVisualStyles();
             // The first entry of each list stands for none.
@@ -62,11 +66,39 @@ namespace EvnoMex
         {
             GeoTiff dem = GeoTiff.Read(dems[form.indexDEMComboBox]);
             float[] se = dem.Z;
-            float[] we0 = form.indexPreviousFilledComboBox > 0 ? GeoTiff.Read(dems[form.indexPreviousFilledComboBox - 1]).Z : null;
+            // A previous filled raster is the surface the fill starts from. The engine then looks
+            // at every block once, since it only visits the blocks it has flagged.
+            bool previous = form.indexPreviousFilledComboBox > 0;
+            float[] we0 = previous ? GeoTiff.Read(dems[form.indexPreviousFilledComboBox - 1]).Z : null;
+            bool changed = form.indexCulvertShpComboBox > 0 && BurnCulverts(dem, culverts[form.indexCulvertShpComboBox - 1], form.maxBurnDepth);
+            if (form.indexDrainShpComboBox > 0)
+            {
+                foreach (Geometry drain in Shapefile.ReadAllGeometries(drains[form.indexDrainShpComboBox - 1]))
+                {
+                    foreach (Coordinate c in drain.Coordinates)
+                    {
+                        long k = dem.Cell(c.X, c.Y);
+                        if (k < 0) continue;
+                        // Option 0: the DEM has no data there, so the drain is a sink. Option 1:
+                        // the water level is held at the ground, so the fill depth there is zero.
+                        if (form.optionDrainElevation == 0)
+                        {
+                            se[k] = dem.fdv;
+                            changed = true;
+                        }
+                        else
+                        {
+                            if (we0 == null) we0 = Math1D.Uniform(se.Length, 1000000f);
+                            we0[k] = se[k];
+                        }
+                    }
+                }
+            }
+            if (changed) dem.Write(Path.Combine(form.filePathSe, form.fileNameMod), se);
 
             DateTime t0 = DateTime.Now;
             FillRasterEngineFA engine = new FillRasterEngineFA(se, we0, dem.nX, dem.nY, dem.fdv, dem.dX, dem.dY, form.slopeH,
-                true, true, true, true, true, we0 != null, we0 != null, false);
+                true, true, true, true, true, previous, previous, false);
             bool more;
             do
             {
@@ -76,7 +108,7 @@ namespace EvnoMex
             } while (more);
 
             dem.Write(Path.Combine(form.filePathSe, form.fileNameWe), engine.WE);
-            string written = form.fileNameWe;
+            string written = (changed ? form.fileNameMod + ", " : "") + form.fileNameWe;
             if (form.OkWd)
             {
                 float[] wd = new float[se.Length];
@@ -86,6 +118,41 @@ namespace EvnoMex
             }
             form.Update("Written " + written + " in " + form.filePathSe + ". Abort ends the program.");
             return true;
+        }
+
+        // Lowers each cell that a culvert line crosses to the elevation of the line's lower end
+        // cell, but by no more than maxBurnDepth below its own elevation. Returns whether any
+        // line was burned.
+        static bool BurnCulverts(GeoTiff dem, string path, float maxBurnDepth)
+        {
+            float[] z = dem.Z;
+            bool burned = false;
+            double step = Math.Min(dem.dX, dem.dY) / 4;
+            foreach (Geometry lines in Shapefile.ReadAllGeometries(path))
+            {
+                for (int n = 0; n < lines.NumGeometries; n++)
+                {
+                    Coordinate[] line = lines.GetGeometryN(n).Coordinates;
+                    List<long> cells = new List<long>();
+                    for (int i = 1; i < line.Length; i++)
+                    {
+                        int nSteps = Math.Max(1, (int)Math.Ceiling(line[i - 1].Distance(line[i]) / step));
+                        for (int s = 0; s <= nSteps; s++)
+                        {
+                            double f = (double)s / nSteps;
+                            cells.Add(dem.Cell(line[i - 1].X + f * (line[i].X - line[i - 1].X), line[i - 1].Y + f * (line[i].Y - line[i - 1].Y)));
+                        }
+                    }
+                    cells = cells.Where(k => k >= 0 && z[k] != dem.fdv).Distinct().ToList();
+                    long[] ends = { dem.Cell(line[0].X, line[0].Y), dem.Cell(line[line.Length - 1].X, line[line.Length - 1].Y) };
+                    float[] endLevels = ends.Where(cells.Contains).Select(k => z[k]).ToArray();
+                    if (endLevels.Length == 0) continue;
+                    float bottom = endLevels.Min();
+                    foreach (long k in cells) z[k] = Math.Max(Math.Min(z[k], bottom), z[k] - maxBurnDepth);
+                    burned = true;
+                }
+            }
+            return burned;
         }
     }
 }
