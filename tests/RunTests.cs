@@ -114,8 +114,14 @@ public class RunTests : TempFolderTest
     [Fact]
     public void AbortDuringTheRunWritesNothing()
     {
-        Assert.False(Execute(PitDem(), 30, form => form.OkAborted = true));
-        Assert.Equal(new[] { "dem.tif" }, Directory.GetFiles(Dir).Select(Path.GetFileName));
+        var drains = new List<string> { Shp("drains.shp", new NetTopologySuite.Geometries.Point(At(10, 10))) };
+        Assert.False(Execute(PitDem(), 30, form =>
+        {
+            Find<ComboBox>(form, "comboBox_DrainShp").SelectedIndex = 1;
+            Find<RadioButton>(form, "radioButton_DrainOp0").Checked = true;
+            form.OkAborted = true;
+        }, drains));
+        Assert.Empty(Directory.GetFiles(Dir, "dem_*"));
     }
 
     // A pit 0.5 deep at columns 16-20, rows 8-12, behind terrain falling toward column 0; the culvert runs

@@ -94,7 +94,6 @@ namespace EvnoMex
                     }
                 }
             }
-            if (changed) dem.Write(Path.Combine(form.filePathSe, form.fileNameMod), se);
 
             DateTime t0 = DateTime.Now;
             FillRasterEngineFA engine = new FillRasterEngineFA(se, we0, dem.nX, dem.nY, dem.fdv, dem.dX, dem.dY, form.slopeH,
@@ -107,6 +106,8 @@ namespace EvnoMex
                 if (form.OkAborted) return false;
             } while (more);
 
+            // The DEM that culverts or drains changed is the one filled.
+            if (changed) dem.Write(Path.Combine(form.filePathSe, form.fileNameMod), se);
             dem.Write(Path.Combine(form.filePathSe, form.fileNameWe), engine.WE);
             string written = (changed ? form.fileNameMod + ", " : "") + form.fileNameWe;
             if (form.OkWd)
