@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using EvnoMex;
@@ -38,6 +39,27 @@ public class DialogTests : TempFolderTest
             Assert.True(Find<TextBox>(form, "textBox_SlopeH").ReadOnly);
             Find<Button>(form, "buttonAbort").PerformClick();
             Assert.True(form.OkAborted);
+        }
+    }
+
+    [Fact]
+    public void ExecuteReadsTheValuesItShowsOnACommaDecimalLocale()
+    {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            using (var form = Open(new List<string> { Path.Combine(Dir, "a.tif") }, slopeH0: 0.5f, maxBurnDepth0: 2.5f))
+            {
+                Find<Button>(form, "button_fill").PerformClick();
+                Assert.Equal(new[] { 0.5f, 2.5f }, new[] { form.slopeH, form.maxBurnDepth });
+                // Shown as it is read again by a later Execute.
+                Assert.Equal(new[] { "0.5", "2.5" }, new[] { Find<TextBox>(form, "textBox_SlopeH").Text, Find<TextBox>(form, "textBox_maxBurnDepth").Text });
+            }
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
         }
     }
 

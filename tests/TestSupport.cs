@@ -14,10 +14,10 @@ public abstract class TempFolderTest : IDisposable
     public void Dispose() { Directory.Delete(Dir, true); }
 
     // As the program opens it: each list after a first entry that stands for none.
-    internal static FormFillSinksPlus Open(List<string> dems, List<string> drains = null, List<string> culverts = null)
+    internal static FormFillSinksPlus Open(List<string> dems, List<string> drains = null, List<string> culverts = null, float slopeH0 = 0, float maxBurnDepth0 = 0)
     {
         var form = new FormFillSinksPlus(new Registration("FillSinksPlus"), dems, Offer(dems), Offer(drains).ConvertAll(Path.GetFileName),
-            Offer(culverts).ConvertAll(Path.GetFileName), 0, 0);
+            Offer(culverts).ConvertAll(Path.GetFileName), slopeH0, maxBurnDepth0);
         form.Show();
         return form;
     }

@@ -384,6 +384,7 @@ namespace EvnoMex
                         // Per-block change totals decide which blocks are flagged again when a try
                         // ends.
                         _CS_Counter[kyc, kxc] += nChangedBlock;
+                        nChangedBlock = 0;
 
                     } while (first || nNeedForUpdate > 0);
 

@@ -88,7 +88,7 @@ namespace EvnoMex
             else
             {
                 slopeH = slopeH0;
-                textBox_SlopeH.Text = slopeH0.ToString();
+                textBox_SlopeH.Text = slopeH0.ToString(CultureInfo.InvariantCulture);
             }
             if (maxBurnDepth0 <= 0)
             {
@@ -97,7 +97,7 @@ namespace EvnoMex
             else
             {
                 maxBurnDepth = maxBurnDepth0;
-                textBox_maxBurnDepth.Text = maxBurnDepth0.ToString();
+                textBox_maxBurnDepth.Text = maxBurnDepth0.ToString(CultureInfo.InvariantCulture);
             }
 
             CurrentRegistration = new Registration("FillSinksPlus");
@@ -122,7 +122,7 @@ namespace EvnoMex
                 // A value that can't be parsed leaves the dialog open with OkExecuted still false.
                 return;
             }
-            textBox_SlopeH.Text = slopeH.ToString();
+            textBox_SlopeH.Text = slopeH.ToString(CultureInfo.InvariantCulture);
 
             try
             {
@@ -137,7 +137,7 @@ namespace EvnoMex
                 MessageBox.Show("Value entered for the maximum burning depth is not recognized.", "Error message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            textBox_maxBurnDepth.Text = maxBurnDepth.ToString();
+            textBox_maxBurnDepth.Text = maxBurnDepth.ToString(CultureInfo.InvariantCulture);
 
 
             optionDrainElevation = radioButton_DrainOp0.Checked ? 0 : 1;
