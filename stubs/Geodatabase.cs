@@ -1,5 +1,5 @@
 // Stand-in for the editor host application's Geodatabase types, which are not on this machine: only
-// the types that 002_ESRIArcGISEditor names, with members only where it implements one explicitly.
+// the types that ESRI.ArcGIS.Editor names, with members only where it implements one explicitly.
 namespace ESRI.ArcGIS.Geodatabase
 {
     public interface IEnumFeature { }
