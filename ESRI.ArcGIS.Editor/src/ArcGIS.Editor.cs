@@ -14,7 +14,7 @@ namespace ESRI.ArcGIS.Editor
     [Guid("08E3E93E-05E5-4231-A1F2-01AF3C8EEFFA")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    [TypeLibType((short) 2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class EndPointArcConstructorClass : EndPointArcConstructor, IShapeConstructor
     {
         /// <summary>
@@ -96,7 +96,7 @@ namespace ESRI.ArcGIS.Editor
     /// create, change and delete notifications.
     /// </summary>
     [Guid("6278B130-3858-11D2-84C7-0000F875B9C6")]
-    [TypeLibType((short) 2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("ESRI.ArcGIS.Carto.ISelectionEvents, ESRI.ArcGIS.Carto, Version=10.0.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
     [ComImport]
@@ -141,7 +141,7 @@ namespace ESRI.ArcGIS.Editor
     /// </summary>
     [Guid("5E81B7CA-CE16-11D0-802D-0000F8037368")]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType((short) 2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport]
     public class FeatureSnapClass : FeatureSnap, IFeatureSnapAgent2, ISnapAgent, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IExtension, ISnapAgentFeedback, IEditEvents, ESRI.ArcGIS.Geodatabase.IObjectClassEvents
     {
@@ -272,7 +272,7 @@ namespace ESRI.ArcGIS.Editor
     /// </summary>
     [Guid("857A8190-CBDC-4254-B93C-5C61B8D1A771")]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType((short) 2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport]
     public class FollowFeatureAnnoConstructorClass : FollowFeatureAnnoConstructor, IAnnotationConstructor, ESRI.ArcGIS.esriSystem.ISupportErrorInfo
     {
@@ -328,7 +328,7 @@ namespace ESRI.ArcGIS.Editor
     /// </summary>
     [Guid("6D4EB6A0-A2C1-4595-B25A-54A77D267A36")]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType((short) 2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport]
     public class FreeAlignedConstructorClass : FreeAlignedConstructor, IDimensionConstructor, ESRI.ArcGIS.esriSystem.ISupportErrorInfo
     {
@@ -374,7 +374,7 @@ namespace ESRI.ArcGIS.Editor
 namespace ESRI.ArcGIS.Editor
 {
     [Guid("A0192A90-F100-4CF3-857E-89A2D7C94AC9")]
-    [TypeLibType((short) 2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     public class FreeLinearConstructorClass : FreeLinearConstructor, IDimensionConstructor, ESRI.ArcGIS.esriSystem.ISupportErrorInfo

@@ -8,9 +8,9 @@ namespace ESRI.ArcGIS.Editor
     /// <summary>
     /// COM interface bound by this GUID; the GUID, member order and signatures must match the
     /// native vtable exactly, so members must not be reordered, renamed in signature, or inserted.
-    /// InterfaceType 1 means IUnknown-only, so calls go through the vtable rather than IDispatch.
+    /// The interface is IUnknown-only, so calls go through the vtable rather than IDispatch.
     /// </summary>
-    [ComImport, Guid("3099C3CE-6630-4065-92B0-9009EAAB1303"), InterfaceType((short) 1), TypeLibType((short) 0x100)]
+    [ComImport, Guid("3099C3CE-6630-4065-92B0-9009EAAB1303"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IDimensionConstructor
     {
         /// <summary>
@@ -43,7 +43,7 @@ namespace ESRI.ArcGIS.Editor
     /// <summary>
     /// Vtable layout for a modal dialog; member order must stay as declared.
     /// </summary>
-    [ComImport, InterfaceType((short) 1), Guid("58DFE9F1-1DC0-438D-A6C1-5F0DDD1A9D10"), TypeLibType((short) 0x100)]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("58DFE9F1-1DC0-438D-A6C1-5F0DDD1A9D10"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IDimensionStyleDialog
     {
         /// <summary>
@@ -59,7 +59,7 @@ namespace ESRI.ArcGIS.Editor
     /// Members sit in vtable order, so AddNameCheck, DoModalImport and DoModalSelect must keep this
     /// sequence.
     /// </summary>
-    [Guid("733466C0-3205-4C39-926D-B8D3D758FC1D"), ComImport, InterfaceType((short) 1), TypeLibType((short) 0x100)]
+    [Guid("733466C0-3205-4C39-926D-B8D3D758FC1D"), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IDimensionStyleImportDialog
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -78,7 +78,7 @@ namespace ESRI.ArcGIS.Editor
     /// <summary>
     /// Converts a typed distance string into a double in the units of the given spatial reference.
     /// </summary>
-    [Guid("26384D1E-5ABC-42C9-A3B8-87C915FEEFB5"), InterfaceType((short) 1), TypeLibType((short) 0x100), ComImport]
+    [Guid("26384D1E-5ABC-42C9-A3B8-87C915FEEFB5"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation), ComImport]
     public interface IDistanceConverter
     {
         /// <summary>
@@ -92,7 +92,7 @@ namespace ESRI.ArcGIS.Editor
     /// Outgoing event interface; the IEditEvents_*EventHandler delegates below mirror its members
     /// one to one, so a signature change here must be made in the matching delegate too.
     /// </summary>
-    [TypeLibType((short) 0x100), InterfaceType((short) 1), Guid("44276913-98C1-11D1-8464-0000F875B9C6"), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("44276913-98C1-11D1-8464-0000F875B9C6"), ComImport]
     public interface IEditEvents
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -132,7 +132,7 @@ namespace ESRI.ArcGIS.Editor
     /// Each numbered IEditEvents interface is a separate COM interface with its own GUID, and none
     /// inherits from another; a sink subscribes to each one it needs.
     /// </summary>
-    [ComImport, Guid("910794B0-106F-4B0E-A102-0C47B8D0FDFC"), InterfaceType((short) 1), TypeLibType((short) 0x100)]
+    [ComImport, Guid("910794B0-106F-4B0E-A102-0C47B8D0FDFC"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IEditEvents2
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -198,7 +198,7 @@ namespace ESRI.ArcGIS.Editor
     /// <summary>
     /// Holds only BeforeDrawSketch, which sits beside IEditEvents.AfterDrawSketch.
     /// </summary>
-    [Guid("C922EA53-634F-4042-9BBE-D1A485E7D265"), TypeLibType((short) 0x100), ComImport, InterfaceType((short) 1)]
+    [Guid("C922EA53-634F-4042-9BBE-D1A485E7D265"), TypeLibType(TypeLibTypeFlags.FOleAutomation), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IEditEvents3
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -211,7 +211,7 @@ namespace ESRI.ArcGIS.Editor
     /// <summary>
     /// Ground-to-grid events: the angle offset and distance factor arrive as raw doubles.
     /// </summary>
-    [TypeLibType((short) 0x100), InterfaceType((short) 1), ComImport, Guid("99C99D75-78AB-4473-AD87-38A3F0B30E04")]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComImport, Guid("99C99D75-78AB-4473-AD87-38A3F0B30E04")]
     public interface IEditEvents4
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -235,7 +235,7 @@ namespace ESRI.ArcGIS.Editor
     /// Template events pass an IArray of templates for add and remove, and a single IEditTemplate
     /// for change and modify.
     /// </summary>
-    [TypeLibType((short) 0x100), InterfaceType((short) 1), ComImport, Guid("ACCCCEE1-1272-44CD-A484-555020B84878")]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComImport, Guid("ACCCCEE1-1272-44CD-A484-555020B84878")]
     public interface IEditEvents5
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -316,7 +316,7 @@ namespace ESRI.ArcGIS.Editor
     /// SetCurrentLayer takes both a feature layer and a subtype code, so the layer being edited is
     /// a pairing of the two.
     /// </summary>
-    [ComImport, InterfaceType((short) 1), Guid("6CD39A83-B457-11D1-8470-0000F875B9C6"), TypeLibType((short) 0x100)]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("6CD39A83-B457-11D1-8470-0000F875B9C6"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IEditLayers
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -325,7 +325,7 @@ namespace ESRI.ArcGIS.Editor
         bool IsEditable([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IFeatureLayer layer);
     }
 
-    [InterfaceType((short) 1), Guid("021D7FFF-9018-454A-9827-CFA428531DE6"), TypeLibType((short) 0x100), ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("021D7FFF-9018-454A-9827-CFA428531DE6"), TypeLibType(TypeLibTypeFlags.FOleAutomation), ComImport]
     public interface IEditLocation
     {
         /// <summary>
@@ -341,7 +341,7 @@ namespace ESRI.ArcGIS.Editor
     /// IEditSelectionCache3 declare HitTest first; each order must match its own native vtable and
     /// cannot be unified.
     /// </summary>
-    [InterfaceType((short) 1), Guid("6B998EAF-871B-11D3-9F4F-00C04F6BC979"), TypeLibType((short) 0x100), ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("6B998EAF-871B-11D3-9F4F-00C04F6BC979"), TypeLibType(TypeLibTypeFlags.FOleAutomation), ComImport]
     public interface IEditSelectionCache
     {
         /// <summary>
@@ -357,7 +357,7 @@ namespace ESRI.ArcGIS.Editor
     /// Initialize gains blockTopoFeatures over the first version; this is a separate interface and
     /// does not extend IEditSelectionCache.
     /// </summary>
-    [ComImport, Guid("5B4165C1-F521-11D3-8278-0080C7E20671"), InterfaceType((short) 1), TypeLibType((short) 0x100)]
+    [ComImport, Guid("5B4165C1-F521-11D3-8278-0080C7E20671"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IEditSelectionCache2
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -370,7 +370,7 @@ namespace ESRI.ArcGIS.Editor
     /// Initialize adds annoOnly after blockTopoFeatures; the argument order must be kept, since
     /// both are bools and a swap would not be caught at compile time.
     /// </summary>
-    [InterfaceType((short) 1), TypeLibType((short) 0x100), ComImport, Guid("C92EEB31-31EC-4220-B030-F55FE7D2E6EE")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation), ComImport, Guid("C92EEB31-31EC-4220-B030-F55FE7D2E6EE")]
     public interface IEditSelectionCache3
     {
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -6,7 +6,7 @@ namespace ESRI.ArcGIS.Editor
     /// <summary>
     /// Outgoing events of the traverse window; ITraverseWindowEvents_SinkHelper receives them.
     /// </summary>
-    [ComImport, Guid("E62F974F-D2BA-460D-BC8E-D6A94C793F77"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType((short) 0x100)]
+    [ComImport, Guid("E62F974F-D2BA-460D-BC8E-D6A94C793F77"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface ITraverseWindowEvents
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -63,7 +63,7 @@ namespace ESRI.ArcGIS.Editor
     /// <summary>
     /// Outgoing events of the attribute window; IAttributeWindowEvents_SinkHelper receives them.
     /// </summary>
-    [ComImport, Guid("AF97D767-9C26-400D-A176-37D67B6D3BD2"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType((short) 0x100)]
+    [ComImport, Guid("AF97D767-9C26-400D-A176-37D67B6D3BD2"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IAttributeWindowEvents
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
