@@ -51,14 +51,12 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditEvents_SinkHelper helper = new IEditEvents_SinkHelper();
-                int num = 0;
                 // Advise runs before the helper is added to the list. If it throws, the list holds
                 // nothing that would need an Unadvise. The returned cookie is the only handle the
                 // connection point accepts for later Unadvise.
-                this.m_ConnectionPoint.Advise(helper, out num);
                 // The cookie is kept on the helper itself because the remove methods find the
                 // helper by its delegate and then need this value to unadvise it.
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_AfterDrawSketchDelegate = handler;
                 // Adding the same handler twice advises two separate helpers, so it is raised
                 // twice per event. Each remove call takes away only one of them.
@@ -86,9 +84,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditEvents_SinkHelper helper = new IEditEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnChangeFeatureDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -108,9 +104,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditEvents_SinkHelper helper = new IEditEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnConflictsDetectedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -130,9 +124,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditEvents_SinkHelper helper = new IEditEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnCreateFeatureDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -152,9 +144,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditEvents_SinkHelper helper = new IEditEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnCurrentLayerChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -174,9 +164,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditEvents_SinkHelper helper = new IEditEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnCurrentTaskChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -196,9 +184,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditEvents_SinkHelper helper = new IEditEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnDeleteFeatureDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -218,9 +204,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditEvents_SinkHelper helper = new IEditEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnRedoDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -240,9 +224,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditEvents_SinkHelper helper = new IEditEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnSelectionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -262,9 +244,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditEvents_SinkHelper helper = new IEditEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnSketchFinishedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -284,9 +264,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditEvents_SinkHelper helper = new IEditEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnSketchModifiedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -306,9 +284,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditEvents_SinkHelper helper = new IEditEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnStartEditingDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -328,9 +304,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditEvents_SinkHelper helper = new IEditEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnStopEditingDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -350,9 +324,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditEvents_SinkHelper helper = new IEditEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnUndoDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -375,7 +347,7 @@ namespace ESRI.ArcGIS.Editor
             // exception. In that case neither field is assigned, the connection point stays null,
             // and the next add retries Init.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint) connectionPoint;
+            this.m_ConnectionPoint = connectionPoint;
             // The list is created only after the lookup succeeds. This keeps the rule that the
             // list and the connection point are either both null or both set, which add tests
             // through the connection point and remove tests through the list.

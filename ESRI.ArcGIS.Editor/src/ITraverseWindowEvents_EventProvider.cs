@@ -54,15 +54,15 @@ namespace ESRI.ArcGIS.Editor
 		//Initialize connection point object.
 		private void Init ()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint pNext = null;
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
 
 			//GUID for the event source (ITraverseWindowEvents)
 
-			Guid ref_Renamed = new Guid (unchecked((int) 0xE62F974F), unchecked((short) 0xD2BA), 0x460D, 0xBC, 0x8E, 0xD6, 0xA9, 0x4C, 0x79, 0x3F, 0x77);
+			Guid guid = new Guid (0xE62F974F, 0xD2BA, 0x460D, 0xBC, 0x8E, 0xD6, 0xA9, 0x4C, 0x79, 0x3F, 0x77);
 			// If the source has no connection point for this GUID, this throws and both fields
 			// keep their old values, so the next add tries again.
-			m_ConnectionPointContainer.FindConnectionPoint (ref ref_Renamed, out pNext);
-			m_ConnectionPoint = pNext;
+			m_ConnectionPointContainer.FindConnectionPoint (ref guid, out connectionPoint);
+			m_ConnectionPoint = connectionPoint;
 			// Each Init starts a fresh list; the removes below clear the connection point and the
 			// list together.
 			m_aEventSinkHelpers = new ArrayList ();

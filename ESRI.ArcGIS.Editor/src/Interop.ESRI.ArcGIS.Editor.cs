@@ -57,11 +57,9 @@ namespace ESRI.ArcGIS.Editor
                 // A fresh sink per handler keeps the cookies separate. Removing one handler then
                 // unadvises only that handler's connection.
                 IAttributeWindowEvents_SinkHelper attachObject = new IAttributeWindowEvents_SinkHelper();
-                int num = 0;
                 // The cookie returned here is the only handle Unadvise accepts later, so it must
                 // be stored on the sink before the sink goes into the list.
-                this.m_ConnectionPoint.Advise(attachObject, out num);
-                attachObject.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(attachObject, out attachObject.m_dwCookie);
                 attachObject.m_OnSelectionChangedDelegate = A_1;
                 // The sink joins the list only after Advise returns. If Advise throws, nothing is
                 // recorded and the lock is still released by the finally block.
@@ -87,9 +85,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IAttributeWindowEvents_SinkHelper attachObject = new IAttributeWindowEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(attachObject, out num);
-                attachObject.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(attachObject, out attachObject.m_dwCookie);
                 attachObject.m_OnActivateDelegate = A_1;
                 this.m_aEventSinkHelpers.Add(attachObject);
             }
@@ -113,9 +109,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IAttributeWindowEvents_SinkHelper attachObject = new IAttributeWindowEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(attachObject, out num);
-                attachObject.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(attachObject, out attachObject.m_dwCookie);
                 attachObject.m_OnDeactivateDelegate = A_1;
                 this.m_aEventSinkHelpers.Add(attachObject);
             }
@@ -139,9 +133,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IAttributeWindowEvents_SinkHelper attachObject = new IAttributeWindowEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(attachObject, out num);
-                attachObject.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(attachObject, out attachObject.m_dwCookie);
                 attachObject.m_OnPositionChangedDelegate = A_1;
                 this.m_aEventSinkHelpers.Add(attachObject);
             }
@@ -179,7 +171,7 @@ namespace ESRI.ArcGIS.Editor
                 0x67, 0xd7, 0x97, 0xaf, 0x26, 0x9c, 13, 0x40, 0xa1, 0x76, 0x37, 0xd6, 0x7b, 0x6d, 0x3b, 210
              });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            this.m_ConnectionPoint = point;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -363,9 +355,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditToolEvents_SinkHelper attachObject = new IEditToolEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(attachObject, out num);
-                attachObject.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(attachObject, out attachObject.m_dwCookie);
                 attachObject.m_OnBeginMoveDelegate = A_1;
                 this.m_aEventSinkHelpers.Add(attachObject);
             }
@@ -388,9 +378,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditToolEvents_SinkHelper attachObject = new IEditToolEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(attachObject, out num);
-                attachObject.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(attachObject, out attachObject.m_dwCookie);
                 attachObject.m_OnMoveDelegate = A_1;
                 this.m_aEventSinkHelpers.Add(attachObject);
             }
@@ -413,9 +401,7 @@ namespace ESRI.ArcGIS.Editor
                     this.Init();
                 }
                 IEditToolEvents_SinkHelper attachObject = new IEditToolEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(attachObject, out num);
-                attachObject.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(attachObject, out attachObject.m_dwCookie);
                 attachObject.m_OnFinishMoveDelegate = A_1;
                 this.m_aEventSinkHelpers.Add(attachObject);
             }
@@ -453,7 +439,7 @@ namespace ESRI.ArcGIS.Editor
                 0x7a, 0xbb, 0xc9, 0x20, 0x35, 0x20, 0x54, 0x44, 0xa1, 0x7b, 0xa8, 0x12, 0xb6, 0xe4, 0, 0xb6
              });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            this.m_ConnectionPoint = point;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
