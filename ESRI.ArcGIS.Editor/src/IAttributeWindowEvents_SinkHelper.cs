@@ -21,7 +21,7 @@ namespace ESRI.ArcGIS.Editor
         public void OnSelectionChanged()
         {
             // The null check keeps an unsubscribed event from throwing back into the COM caller.
-            if ((null != this.m_OnSelectionChangedDelegate))
+            if (null != this.m_OnSelectionChangedDelegate)
             {
                 this.m_OnSelectionChangedDelegate();
                 return;
@@ -30,7 +30,7 @@ namespace ESRI.ArcGIS.Editor
         
         public void OnActivate()
         {
-            if ((null != this.m_OnActivateDelegate))
+            if (null != this.m_OnActivateDelegate)
             {
                 this.m_OnActivateDelegate();
                 return;
@@ -39,7 +39,7 @@ namespace ESRI.ArcGIS.Editor
         
         public void OnDeactivate()
         {
-            if ((null != this.m_OnDeactivateDelegate))
+            if (null != this.m_OnDeactivateDelegate)
             {
                 this.m_OnDeactivateDelegate();
                 return;
@@ -48,7 +48,7 @@ namespace ESRI.ArcGIS.Editor
         
         public void OnPositionChanged()
         {
-            if ((null != this.m_OnPositionChangedDelegate))
+            if (null != this.m_OnPositionChangedDelegate)
             {
                 this.m_OnPositionChangedDelegate();
                 return;

@@ -374,7 +374,7 @@ namespace ESRI.ArcGIS.Editor
                         // needs one removal per event. Delegate.Equals compares target and method,
                         // so a new delegate instance built from the same method on the same object
                         // still matches.
-                        if (((helper.m_AfterDrawSketchDelegate != null) && helper.m_AfterDrawSketchDelegate.Equals(handler)))
+                        if (helper.m_AfterDrawSketchDelegate != null && helper.m_AfterDrawSketchDelegate.Equals(handler))
                         {
                             // The helper leaves the list first, then the connection point is told
                             // to stop calling it, using the cookie saved at Advise.
@@ -422,7 +422,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditEvents_SinkHelper helper = (IEditEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (((helper.m_OnChangeFeatureDelegate != null) && helper.m_OnChangeFeatureDelegate.Equals(handler)))
+                        if (helper.m_OnChangeFeatureDelegate != null && helper.m_OnChangeFeatureDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -454,7 +454,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditEvents_SinkHelper helper = (IEditEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (((helper.m_OnConflictsDetectedDelegate != null) && helper.m_OnConflictsDetectedDelegate.Equals(handler)))
+                        if (helper.m_OnConflictsDetectedDelegate != null && helper.m_OnConflictsDetectedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -486,7 +486,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditEvents_SinkHelper helper = (IEditEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (((helper.m_OnCreateFeatureDelegate != null) && helper.m_OnCreateFeatureDelegate.Equals(handler)))
+                        if (helper.m_OnCreateFeatureDelegate != null && helper.m_OnCreateFeatureDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -518,7 +518,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditEvents_SinkHelper helper = (IEditEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (((helper.m_OnCurrentLayerChangedDelegate != null) && helper.m_OnCurrentLayerChangedDelegate.Equals(handler)))
+                        if (helper.m_OnCurrentLayerChangedDelegate != null && helper.m_OnCurrentLayerChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -550,7 +550,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditEvents_SinkHelper helper = (IEditEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (((helper.m_OnCurrentTaskChangedDelegate != null) && helper.m_OnCurrentTaskChangedDelegate.Equals(handler)))
+                        if (helper.m_OnCurrentTaskChangedDelegate != null && helper.m_OnCurrentTaskChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -582,7 +582,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditEvents_SinkHelper helper = (IEditEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (((helper.m_OnDeleteFeatureDelegate != null) && helper.m_OnDeleteFeatureDelegate.Equals(handler)))
+                        if (helper.m_OnDeleteFeatureDelegate != null && helper.m_OnDeleteFeatureDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -614,7 +614,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditEvents_SinkHelper helper = (IEditEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (((helper.m_OnRedoDelegate != null) && helper.m_OnRedoDelegate.Equals(handler)))
+                        if (helper.m_OnRedoDelegate != null && helper.m_OnRedoDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -646,7 +646,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditEvents_SinkHelper helper = (IEditEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (((helper.m_OnSelectionChangedDelegate != null) && helper.m_OnSelectionChangedDelegate.Equals(handler)))
+                        if (helper.m_OnSelectionChangedDelegate != null && helper.m_OnSelectionChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -678,7 +678,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditEvents_SinkHelper helper = (IEditEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (((helper.m_OnSketchFinishedDelegate != null) && helper.m_OnSketchFinishedDelegate.Equals(handler)))
+                        if (helper.m_OnSketchFinishedDelegate != null && helper.m_OnSketchFinishedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -710,7 +710,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditEvents_SinkHelper helper = (IEditEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (((helper.m_OnSketchModifiedDelegate != null) && helper.m_OnSketchModifiedDelegate.Equals(handler)))
+                        if (helper.m_OnSketchModifiedDelegate != null && helper.m_OnSketchModifiedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -742,7 +742,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditEvents_SinkHelper helper = (IEditEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (((helper.m_OnStartEditingDelegate != null) && helper.m_OnStartEditingDelegate.Equals(handler)))
+                        if (helper.m_OnStartEditingDelegate != null && helper.m_OnStartEditingDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -774,7 +774,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditEvents_SinkHelper helper = (IEditEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (((helper.m_OnStopEditingDelegate != null) && helper.m_OnStopEditingDelegate.Equals(handler)))
+                        if (helper.m_OnStopEditingDelegate != null && helper.m_OnStopEditingDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -806,7 +806,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditEvents_SinkHelper helper = (IEditEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (((helper.m_OnUndoDelegate != null) && helper.m_OnUndoDelegate.Equals(handler)))
+                        if (helper.m_OnUndoDelegate != null && helper.m_OnUndoDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);

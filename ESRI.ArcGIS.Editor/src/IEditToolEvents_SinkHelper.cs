@@ -30,7 +30,7 @@ namespace ESRI.ArcGIS.Editor
         {
             // With no handler set, the notification is dropped without error, so the COM caller
             // never sees an exception for an unset handler.
-            if ((this.m_OnBeginMoveDelegate != null))
+            if (this.m_OnBeginMoveDelegate != null)
             {
                 this.m_OnBeginMoveDelegate(A_1);
                 return;
@@ -39,7 +39,7 @@ namespace ESRI.ArcGIS.Editor
         
         public void OnMove(ESRI.ArcGIS.Geometry.IPoint A_1)
         {
-            if ((this.m_OnMoveDelegate != null))
+            if (this.m_OnMoveDelegate != null)
             {
                 this.m_OnMoveDelegate(A_1);
                 return;
@@ -48,7 +48,7 @@ namespace ESRI.ArcGIS.Editor
         
         public void OnFinishMove(ESRI.ArcGIS.Geometry.IPoint A_1)
         {
-            if ((this.m_OnFinishMoveDelegate != null))
+            if (this.m_OnFinishMoveDelegate != null)
             {
                 this.m_OnFinishMoveDelegate(A_1);
                 return;

@@ -195,7 +195,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IAttributeWindowEvents_SinkHelper helper = (IAttributeWindowEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (!((helper.m_OnSelectionChangedDelegate != null) && helper.m_OnSelectionChangedDelegate.Equals(A_1)))
+                        if (!(helper.m_OnSelectionChangedDelegate != null && helper.m_OnSelectionChangedDelegate.Equals(A_1)))
                         {
                             continue;
                         }
@@ -236,7 +236,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IAttributeWindowEvents_SinkHelper helper = (IAttributeWindowEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (!((helper.m_OnActivateDelegate != null) && helper.m_OnActivateDelegate.Equals(A_1)))
+                        if (!(helper.m_OnActivateDelegate != null && helper.m_OnActivateDelegate.Equals(A_1)))
                         {
                             continue;
                         }
@@ -272,7 +272,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IAttributeWindowEvents_SinkHelper helper = (IAttributeWindowEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (!((helper.m_OnDeactivateDelegate != null) && helper.m_OnDeactivateDelegate.Equals(A_1)))
+                        if (!(helper.m_OnDeactivateDelegate != null && helper.m_OnDeactivateDelegate.Equals(A_1)))
                         {
                             continue;
                         }
@@ -308,7 +308,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IAttributeWindowEvents_SinkHelper helper = (IAttributeWindowEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (!((helper.m_OnPositionChangedDelegate != null) && helper.m_OnPositionChangedDelegate.Equals(A_1)))
+                        if (!(helper.m_OnPositionChangedDelegate != null && helper.m_OnPositionChangedDelegate.Equals(A_1)))
                         {
                             continue;
                         }
@@ -458,7 +458,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditToolEvents_SinkHelper helper = (IEditToolEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (!((helper.m_OnBeginMoveDelegate != null) && helper.m_OnBeginMoveDelegate.Equals(A_1)))
+                        if (!(helper.m_OnBeginMoveDelegate != null && helper.m_OnBeginMoveDelegate.Equals(A_1)))
                         {
                             continue;
                         }
@@ -494,7 +494,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditToolEvents_SinkHelper helper = (IEditToolEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (!((helper.m_OnMoveDelegate != null) && helper.m_OnMoveDelegate.Equals(A_1)))
+                        if (!(helper.m_OnMoveDelegate != null && helper.m_OnMoveDelegate.Equals(A_1)))
                         {
                             continue;
                         }
@@ -530,7 +530,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditToolEvents_SinkHelper helper = (IEditToolEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (!((helper.m_OnFinishMoveDelegate != null) && helper.m_OnFinishMoveDelegate.Equals(A_1)))
+                        if (!(helper.m_OnFinishMoveDelegate != null && helper.m_OnFinishMoveDelegate.Equals(A_1)))
                         {
                             continue;
                         }
