@@ -944,32 +944,32 @@ namespace EvnoMex
 
             // Direct downhill X advance
             float we = WExy[kY, kX] + _dzxhr * di;
-            bool okleftok = kX > 0;
-            if (okleftok && UpdateNeighbor(kX, kY, kX - 1, kY, nx, ny, we, kXc, kYc, WExy, SExy, OkWExy)) Nchanged++;
+            bool okLeft = kX > 0;
+            if (okLeft && UpdateNeighbor(kX, kY, kX - 1, kY, nx, ny, we, kXc, kYc, WExy, SExy, OkWExy)) Nchanged++;
 
-            bool okrightok = kX < nx - 1;
-            if (okrightok && UpdateNeighbor(kX, kY, kX + 1, kY, nx, ny, we, kXc, kYc, WExy, SExy, OkWExy)) Nchanged++;
+            bool okRight = kX < nx - 1;
+            if (okRight && UpdateNeighbor(kX, kY, kX + 1, kY, nx, ny, we, kXc, kYc, WExy, SExy, OkWExy)) Nchanged++;
 
 
             // Direct downhill Y advance
             we = WExy[kY, kX] + _dzyhr * di;
-            bool okupperok = kY > 0;
-            if (okupperok && UpdateNeighbor(kX, kY, kX, kY - 1, nx, ny, we, kXc, kYc, WExy, SExy, OkWExy)) Nchanged++;
+            bool okUpper = kY > 0;
+            if (okUpper && UpdateNeighbor(kX, kY, kX, kY - 1, nx, ny, we, kXc, kYc, WExy, SExy, OkWExy)) Nchanged++;
 
-            bool okbottomok = kY < ny - 1;
-            if (okbottomok && UpdateNeighbor(kX, kY, kX, kY + 1, nx, ny, we, kXc, kYc, WExy, SExy, OkWExy)) Nchanged++;
+            bool okBottom = kY < ny - 1;
+            if (okBottom && UpdateNeighbor(kX, kY, kX, kY + 1, nx, ny, we, kXc, kYc, WExy, SExy, OkWExy)) Nchanged++;
 
 
             // X,Y advance
             // upper-left
             we = WExy[kY, kX] + di;
-            if (okleftok && okupperok && UpdateNeighbor(kX, kY, kX - 1, kY - 1, nx, ny, we, kXc, kYc, WExy, SExy, OkWExy)) Nchanged++;
+            if (okLeft && okUpper && UpdateNeighbor(kX, kY, kX - 1, kY - 1, nx, ny, we, kXc, kYc, WExy, SExy, OkWExy)) Nchanged++;
             // lower-left
-            if (okleftok && okbottomok && UpdateNeighbor(kX, kY, kX - 1, kY + 1, nx, ny, we, kXc, kYc, WExy, SExy, OkWExy)) Nchanged++;
+            if (okLeft && okBottom && UpdateNeighbor(kX, kY, kX - 1, kY + 1, nx, ny, we, kXc, kYc, WExy, SExy, OkWExy)) Nchanged++;
             // upper-right
-            if (okrightok && okupperok && UpdateNeighbor(kX, kY, kX + 1, kY - 1, nx, ny, we, kXc, kYc, WExy, SExy, OkWExy)) Nchanged++;
+            if (okRight && okUpper && UpdateNeighbor(kX, kY, kX + 1, kY - 1, nx, ny, we, kXc, kYc, WExy, SExy, OkWExy)) Nchanged++;
             // lower-right
-            if (okrightok && okbottomok && UpdateNeighbor(kX, kY, kX + 1, kY + 1, nx, ny, we, kXc, kYc, WExy, SExy, OkWExy)) Nchanged++;
+            if (okRight && okBottom && UpdateNeighbor(kX, kY, kX + 1, kY + 1, nx, ny, we, kXc, kYc, WExy, SExy, OkWExy)) Nchanged++;
 
             // Inhibit further pixel front advance
             OkWExy[kY, kX] = false;

@@ -206,7 +206,7 @@ namespace EvnoMex
             this.comboBox_DrainShp.Name = "comboBox_DrainShp";
             this.comboBox_DrainShp.Size = new System.Drawing.Size(418, 21);
             this.comboBox_DrainShp.TabIndex = 6;
-            this.comboBox_DrainShp.SelectedIndexChanged += new System.EventHandler(this.comboBox_SinkShp_SelectedIndexChanged);
+            this.comboBox_DrainShp.SelectedIndexChanged += new System.EventHandler(this.comboBox_DrainShp_SelectedIndexChanged);
             // 
             // comboBox_DEM
             // 

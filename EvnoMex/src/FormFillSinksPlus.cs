@@ -33,7 +33,7 @@ namespace EvnoMex
         List<string> _DEMPaths;
         bool okPreviousFilledMessage;
 
-        public FormFillSinksPlus(Registration currentRegistration0, List<string> DEMPaths, List<string> PreviousFilledPaths, List<string> SinkShpNames, List<string> CulvertShpNames, float slopeH0, float maxBurnDepth0)
+        public FormFillSinksPlus(Registration currentRegistration0, List<string> DEMPaths, List<string> PreviousFilledPaths, List<string> DrainShpNames, List<string> CulvertShpNames, float slopeH0, float maxBurnDepth0)
         {
             InitializeComponent();
 
@@ -65,12 +65,12 @@ namespace EvnoMex
             comboBox_PreviousFilled.SelectedIndex = 0;
             indexPreviousFilledComboBox = comboBox_PreviousFilled.SelectedIndex;
 
-            foreach (string shpName in SinkShpNames)
+            foreach (string shpName in DrainShpNames)
             {
                 comboBox_DrainShp.Items.Add(shpName);
             }
             comboBox_DrainShp.SelectedIndex = 0;
-            comboBox_SinkShp_SelectedIndexChanged(null, null);
+            comboBox_DrainShp_SelectedIndexChanged(null, null);
 
             foreach (string shpName in CulvertShpNames)
             {
@@ -284,14 +284,14 @@ namespace EvnoMex
             }
         }
 
-        private void comboBox_SinkShp_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBox_DrainShp_SelectedIndexChanged(object sender, EventArgs e)
         {
             indexDrainShpComboBox = comboBox_DrainShp.SelectedIndex;
 
             // With no drain file (index 0), the drain option buttons don't apply and are disabled.
-            bool okx = comboBox_DrainShp.SelectedIndex <= 0;
-            radioButton_DrainOp0.Enabled = !okx;
-            radioButton_DrainOp1.Enabled = !okx;
+            bool okNoDrain = comboBox_DrainShp.SelectedIndex <= 0;
+            radioButton_DrainOp0.Enabled = !okNoDrain;
+            radioButton_DrainOp1.Enabled = !okNoDrain;
         }
 
         private void comboBox_CulvertShp_SelectedIndexChanged(object sender, EventArgs e)
