@@ -71,7 +71,7 @@ namespace ESRI.ArcGIS.Editor
 		//Adviser function.  Allows attachment of delegates and
 		//adds them to the list of active listeners.
 		//
-		public void add_OnChangeCourseType (ITraverseWindowEvents_OnChangeCourseTypeEventHandler A_1)
+		public void add_OnChangeCourseType (ITraverseWindowEvents_OnChangeCourseTypeEventHandler handler)
 		{
 			// The lock keeps the list, the connection point and the count check in step when
 			// handlers are added and removed from several threads.
@@ -93,7 +93,7 @@ namespace ESRI.ArcGIS.Editor
 				aEventSinkHelper.m_dwCookie = cookie;
 				// Only this delegate field is set and the others stay null, which lets remove tell
 				// which event a helper serves.
-				aEventSinkHelper.m_OnChangeCourseTypeDelegate = A_1;
+				aEventSinkHelper.m_OnChangeCourseTypeDelegate = handler;
 				m_aEventSinkHelpers.Add (aEventSinkHelper);
 			}
 		}
@@ -101,7 +101,7 @@ namespace ESRI.ArcGIS.Editor
 		//Unadviser function.  Allows removal of delegates and
 		//removes them from the list of active listeners.
 		//
-		public void remove_OnChangeCourseType (ITraverseWindowEvents_OnChangeCourseTypeEventHandler A_1)
+		public void remove_OnChangeCourseType (ITraverseWindowEvents_OnChangeCourseTypeEventHandler handler)
 		{
 			lock (this)
 			{
@@ -118,7 +118,7 @@ namespace ESRI.ArcGIS.Editor
 						// Delegate equality compares target and method, so a fresh delegate over
 						// the same method and object matches. Only the first match is removed, so
 						// a handler added twice needs two removes.
-						if (aEventSinkHelper.m_OnChangeCourseTypeDelegate != null && aEventSinkHelper.m_OnChangeCourseTypeDelegate.Equals (A_1))
+						if (aEventSinkHelper.m_OnChangeCourseTypeDelegate != null && aEventSinkHelper.m_OnChangeCourseTypeDelegate.Equals (handler))
 						{
 							m_aEventSinkHelpers.RemoveAt (i);
 							m_ConnectionPoint.Unadvise (aEventSinkHelper.m_dwCookie);
@@ -146,7 +146,7 @@ namespace ESRI.ArcGIS.Editor
 		/// Same pattern as add_OnChangeCourseType; this sink carries only the set-focus-to-measure
 		/// handler.
 		/// </summary>
-		public void add_OnSetFocusToMeasure (ITraverseWindowEvents_OnSetFocusToMeasureEventHandler A_1)
+		public void add_OnSetFocusToMeasure (ITraverseWindowEvents_OnSetFocusToMeasureEventHandler handler)
 		{
 			lock (this)
 			{
@@ -157,13 +157,13 @@ namespace ESRI.ArcGIS.Editor
 				int cookie = 0;
 				m_ConnectionPoint.Advise (aEventSinkHelper, out cookie);
 				aEventSinkHelper.m_dwCookie = cookie;
-				aEventSinkHelper.m_OnSetFocusToMeasureDelegate = A_1;
+				aEventSinkHelper.m_OnSetFocusToMeasureDelegate = handler;
 				m_aEventSinkHelpers.Add (aEventSinkHelper);
 			}
 		}
 
 		//Unadvise function (see remove_OnChangeCourseType)
-		public void remove_OnSetFocusToMeasure (ITraverseWindowEvents_OnSetFocusToMeasureEventHandler A_1)
+		public void remove_OnSetFocusToMeasure (ITraverseWindowEvents_OnSetFocusToMeasureEventHandler handler)
 		{
 			lock (this)
 			{
@@ -173,7 +173,7 @@ namespace ESRI.ArcGIS.Editor
 					for (int i = 0; i < nCount; i++)
 					{
 						ITraverseWindowEvents_SinkHelper aEventSinkHelper = (ITraverseWindowEvents_SinkHelper) m_aEventSinkHelpers [i];
-						if (aEventSinkHelper.m_OnSetFocusToMeasureDelegate != null && aEventSinkHelper.m_OnSetFocusToMeasureDelegate.Equals (A_1))
+						if (aEventSinkHelper.m_OnSetFocusToMeasureDelegate != null && aEventSinkHelper.m_OnSetFocusToMeasureDelegate.Equals (handler))
 						{
 							m_aEventSinkHelpers.RemoveAt (i);
 							m_ConnectionPoint.Unadvise (aEventSinkHelper.m_dwCookie);
@@ -193,7 +193,7 @@ namespace ESRI.ArcGIS.Editor
 		/// Same pattern as add_OnChangeCourseType; this sink carries only the curve-parameter
 		/// handler.
 		/// </summary>
-		public void add_OnChangeCurveParameter (ITraverseWindowEvents_OnChangeCurveParameterEventHandler A_1)
+		public void add_OnChangeCurveParameter (ITraverseWindowEvents_OnChangeCurveParameterEventHandler handler)
 		{
 			lock (this)
 			{
@@ -204,13 +204,13 @@ namespace ESRI.ArcGIS.Editor
 				int cookie = 0;
 				m_ConnectionPoint.Advise (aEventSinkHelper, out cookie);
 				aEventSinkHelper.m_dwCookie = cookie;
-				aEventSinkHelper.m_OnChangeCurveParameterDelegate = A_1;
+				aEventSinkHelper.m_OnChangeCurveParameterDelegate = handler;
 				m_aEventSinkHelpers.Add (aEventSinkHelper);
 			}
 		}
 
 		//Unadvise function (see remove_OnChangeCourseType)
-		public void remove_OnChangeCurveParameter (ITraverseWindowEvents_OnChangeCurveParameterEventHandler A_1)
+		public void remove_OnChangeCurveParameter (ITraverseWindowEvents_OnChangeCurveParameterEventHandler handler)
 		{
 			lock (this)
 			{
@@ -220,7 +220,7 @@ namespace ESRI.ArcGIS.Editor
 					for (int i = 0; i < nCount; i++)
 					{
 						ITraverseWindowEvents_SinkHelper aEventSinkHelper = (ITraverseWindowEvents_SinkHelper) m_aEventSinkHelpers [i];
-						if (aEventSinkHelper.m_OnChangeCurveParameterDelegate != null && aEventSinkHelper.m_OnChangeCurveParameterDelegate.Equals (A_1))
+						if (aEventSinkHelper.m_OnChangeCurveParameterDelegate != null && aEventSinkHelper.m_OnChangeCurveParameterDelegate.Equals (handler))
 						{
 							m_aEventSinkHelpers.RemoveAt (i);
 							m_ConnectionPoint.Unadvise (aEventSinkHelper.m_dwCookie);
@@ -240,7 +240,7 @@ namespace ESRI.ArcGIS.Editor
 		/// Same pattern as add_OnChangeCourseType; this sink carries only the turn-direction
 		/// handler.
 		/// </summary>
-		public void add_OnChangeTurnDirection (ITraverseWindowEvents_OnChangeTurnDirectionEventHandler A_1)
+		public void add_OnChangeTurnDirection (ITraverseWindowEvents_OnChangeTurnDirectionEventHandler handler)
 		{
 			lock (this)
 			{
@@ -251,13 +251,13 @@ namespace ESRI.ArcGIS.Editor
 				int cookie = 0;
 				m_ConnectionPoint.Advise (aEventSinkHelper, out cookie);
 				aEventSinkHelper.m_dwCookie = cookie;
-				aEventSinkHelper.m_OnChangeTurnDirectionDelegate = A_1;
+				aEventSinkHelper.m_OnChangeTurnDirectionDelegate = handler;
 				m_aEventSinkHelpers.Add (aEventSinkHelper);
 			}
 		}
 
 		//Unadvise function (see remove_OnChangeCourseType)
-		public void remove_OnChangeTurnDirection (ITraverseWindowEvents_OnChangeTurnDirectionEventHandler A_1)
+		public void remove_OnChangeTurnDirection (ITraverseWindowEvents_OnChangeTurnDirectionEventHandler handler)
 		{
 			lock (this)
 			{
@@ -267,7 +267,7 @@ namespace ESRI.ArcGIS.Editor
 					for (int i = 0; i < nCount; i++)
 					{
 						ITraverseWindowEvents_SinkHelper aEventSinkHelper = (ITraverseWindowEvents_SinkHelper) m_aEventSinkHelpers [i];
-						if (aEventSinkHelper.m_OnChangeTurnDirectionDelegate != null && aEventSinkHelper.m_OnChangeTurnDirectionDelegate.Equals (A_1))
+						if (aEventSinkHelper.m_OnChangeTurnDirectionDelegate != null && aEventSinkHelper.m_OnChangeTurnDirectionDelegate.Equals (handler))
 						{
 							m_aEventSinkHelpers.RemoveAt (i);
 							m_ConnectionPoint.Unadvise (aEventSinkHelper.m_dwCookie);
@@ -287,7 +287,7 @@ namespace ESRI.ArcGIS.Editor
 		/// Same pattern as add_OnChangeCourseType; this sink carries only the curve-direction-type
 		/// handler.
 		/// </summary>
-		public void add_OnChangeCurveDirectionType (ITraverseWindowEvents_OnChangeCurveDirectionTypeEventHandler A_1)
+		public void add_OnChangeCurveDirectionType (ITraverseWindowEvents_OnChangeCurveDirectionTypeEventHandler handler)
 		{
 			lock (this)
 			{
@@ -298,13 +298,13 @@ namespace ESRI.ArcGIS.Editor
 				int cookie = 0;
 				m_ConnectionPoint.Advise (aEventSinkHelper, out cookie);
 				aEventSinkHelper.m_dwCookie = cookie;
-				aEventSinkHelper.m_OnChangeCurveDirectionTypeDelegate = A_1;
+				aEventSinkHelper.m_OnChangeCurveDirectionTypeDelegate = handler;
 				m_aEventSinkHelpers.Add (aEventSinkHelper);
 			}
 		}
 
 		//Unadvise function (see remove_OnChangeCourseType)
-		public void remove_OnChangeCurveDirectionType (ITraverseWindowEvents_OnChangeCurveDirectionTypeEventHandler A_1)
+		public void remove_OnChangeCurveDirectionType (ITraverseWindowEvents_OnChangeCurveDirectionTypeEventHandler handler)
 		{
 			lock (this)
 			{
@@ -314,7 +314,7 @@ namespace ESRI.ArcGIS.Editor
 					for (int i = 0; i < nCount; i++)
 					{
 						ITraverseWindowEvents_SinkHelper aEventSinkHelper = (ITraverseWindowEvents_SinkHelper) m_aEventSinkHelpers [i];
-						if (aEventSinkHelper.m_OnChangeCurveDirectionTypeDelegate != null && aEventSinkHelper.m_OnChangeCurveDirectionTypeDelegate.Equals (A_1))
+						if (aEventSinkHelper.m_OnChangeCurveDirectionTypeDelegate != null && aEventSinkHelper.m_OnChangeCurveDirectionTypeDelegate.Equals (handler))
 						{
 							m_aEventSinkHelpers.RemoveAt (i);
 							m_ConnectionPoint.Unadvise (aEventSinkHelper.m_dwCookie);
@@ -333,7 +333,7 @@ namespace ESRI.ArcGIS.Editor
 		/// <summary>
 		/// Same pattern as add_OnChangeCourseType; this sink carries only the add-course handler.
 		/// </summary>
-		public void add_OnAddCourse (ITraverseWindowEvents_OnAddCourseEventHandler A_1)
+		public void add_OnAddCourse (ITraverseWindowEvents_OnAddCourseEventHandler handler)
 		{
 			lock (this)
 			{
@@ -344,13 +344,13 @@ namespace ESRI.ArcGIS.Editor
 				int cookie = 0;
 				m_ConnectionPoint.Advise (aEventSinkHelper, out cookie);
 				aEventSinkHelper.m_dwCookie = cookie;
-				aEventSinkHelper.m_OnAddCourseDelegate = A_1;
+				aEventSinkHelper.m_OnAddCourseDelegate = handler;
 				m_aEventSinkHelpers.Add (aEventSinkHelper);
 			}
 		}
 
 		//Unadvise function (see remove_OnChangeCourseType)
-		public void remove_OnAddCourse (ITraverseWindowEvents_OnAddCourseEventHandler A_1)
+		public void remove_OnAddCourse (ITraverseWindowEvents_OnAddCourseEventHandler handler)
 		{
 			lock (this)
 			{
@@ -360,7 +360,7 @@ namespace ESRI.ArcGIS.Editor
 					for (int i = 0; i < nCount; i++)
 					{
 						ITraverseWindowEvents_SinkHelper aEventSinkHelper = (ITraverseWindowEvents_SinkHelper) m_aEventSinkHelpers [i];
-						if (aEventSinkHelper.m_OnAddCourseDelegate != null && aEventSinkHelper.m_OnAddCourseDelegate.Equals (A_1))
+						if (aEventSinkHelper.m_OnAddCourseDelegate != null && aEventSinkHelper.m_OnAddCourseDelegate.Equals (handler))
 						{
 							m_aEventSinkHelpers.RemoveAt (i);
 							m_ConnectionPoint.Unadvise (aEventSinkHelper.m_dwCookie);
@@ -380,7 +380,7 @@ namespace ESRI.ArcGIS.Editor
 		/// Same pattern as add_OnChangeCourseType; this sink carries only the load-traverse
 		/// handler.
 		/// </summary>
-		public void add_OnLoadTraverse (ITraverseWindowEvents_OnLoadTraverseEventHandler A_1)
+		public void add_OnLoadTraverse (ITraverseWindowEvents_OnLoadTraverseEventHandler handler)
 		{
 			lock (this)
 			{
@@ -391,13 +391,13 @@ namespace ESRI.ArcGIS.Editor
 				int cookie = 0;
 				m_ConnectionPoint.Advise (aEventSinkHelper, out cookie);
 				aEventSinkHelper.m_dwCookie = cookie;
-				aEventSinkHelper.m_OnLoadTraverseDelegate = A_1;
+				aEventSinkHelper.m_OnLoadTraverseDelegate = handler;
 				m_aEventSinkHelpers.Add (aEventSinkHelper);
 			}
 		}
 
 		//Unadvise function (see remove_OnChangeCourseType)
-		public void remove_OnLoadTraverse (ITraverseWindowEvents_OnLoadTraverseEventHandler A_1)
+		public void remove_OnLoadTraverse (ITraverseWindowEvents_OnLoadTraverseEventHandler handler)
 		{
 			lock (this)
 			{
@@ -407,7 +407,7 @@ namespace ESRI.ArcGIS.Editor
 					for (int i = 0; i < nCount; i++)
 					{
 						ITraverseWindowEvents_SinkHelper aEventSinkHelper = (ITraverseWindowEvents_SinkHelper) m_aEventSinkHelpers [i];
-						if (aEventSinkHelper.m_OnLoadTraverseDelegate != null && aEventSinkHelper.m_OnLoadTraverseDelegate.Equals (A_1))
+						if (aEventSinkHelper.m_OnLoadTraverseDelegate != null && aEventSinkHelper.m_OnLoadTraverseDelegate.Equals (handler))
 						{
 							m_aEventSinkHelpers.RemoveAt (i);
 							m_ConnectionPoint.Unadvise (aEventSinkHelper.m_dwCookie);
@@ -426,7 +426,7 @@ namespace ESRI.ArcGIS.Editor
 		/// <summary>
 		/// Same pattern as add_OnChangeCourseType; this sink carries only the start-point handler.
 		/// </summary>
-		public void add_OnSetStartPoint (ITraverseWindowEvents_OnSetStartPointEventHandler A_1)
+		public void add_OnSetStartPoint (ITraverseWindowEvents_OnSetStartPointEventHandler handler)
 		{
 			lock (this)
 			{
@@ -437,13 +437,13 @@ namespace ESRI.ArcGIS.Editor
 				int cookie = 0;
 				m_ConnectionPoint.Advise (aEventSinkHelper, out cookie);
 				aEventSinkHelper.m_dwCookie = cookie;
-				aEventSinkHelper.m_OnSetStartPointDelegate = A_1;
+				aEventSinkHelper.m_OnSetStartPointDelegate = handler;
 				m_aEventSinkHelpers.Add (aEventSinkHelper);
 			}
 		}
 
 		//Unadvise function (see remove_OnChangeCourseType)
-		public void remove_OnSetStartPoint (ITraverseWindowEvents_OnSetStartPointEventHandler A_1)
+		public void remove_OnSetStartPoint (ITraverseWindowEvents_OnSetStartPointEventHandler handler)
 		{
 			lock (this)
 			{
@@ -453,7 +453,7 @@ namespace ESRI.ArcGIS.Editor
 					for (int i = 0; i < nCount; i++)
 					{
 						ITraverseWindowEvents_SinkHelper aEventSinkHelper = (ITraverseWindowEvents_SinkHelper) m_aEventSinkHelpers [i];
-						if (aEventSinkHelper.m_OnSetStartPointDelegate != null && aEventSinkHelper.m_OnSetStartPointDelegate.Equals (A_1))
+						if (aEventSinkHelper.m_OnSetStartPointDelegate != null && aEventSinkHelper.m_OnSetStartPointDelegate.Equals (handler))
 						{
 							m_aEventSinkHelpers.RemoveAt (i);
 							m_ConnectionPoint.Unadvise (aEventSinkHelper.m_dwCookie);
@@ -472,7 +472,7 @@ namespace ESRI.ArcGIS.Editor
 		/// <summary>
 		/// Same pattern as add_OnChangeCourseType; this sink carries only the finish-point handler.
 		/// </summary>
-		public void add_OnSetFinishPoint (ITraverseWindowEvents_OnSetFinishPointEventHandler A_1)
+		public void add_OnSetFinishPoint (ITraverseWindowEvents_OnSetFinishPointEventHandler handler)
 		{
 			lock (this)
 			{
@@ -483,13 +483,13 @@ namespace ESRI.ArcGIS.Editor
 				int cookie = 0;
 				m_ConnectionPoint.Advise (aEventSinkHelper, out cookie);
 				aEventSinkHelper.m_dwCookie = cookie;
-				aEventSinkHelper.m_OnSetFinishPointDelegate = A_1;
+				aEventSinkHelper.m_OnSetFinishPointDelegate = handler;
 				m_aEventSinkHelpers.Add (aEventSinkHelper);
 			}
 		}
 
 		//Unadvise function (see remove_OnChangeCourseType)
-		public void remove_OnSetFinishPoint (ITraverseWindowEvents_OnSetFinishPointEventHandler A_1)
+		public void remove_OnSetFinishPoint (ITraverseWindowEvents_OnSetFinishPointEventHandler handler)
 		{
 			lock (this)
 			{
@@ -499,7 +499,7 @@ namespace ESRI.ArcGIS.Editor
 					for (int i = 0; i < nCount; i++)
 					{
 						ITraverseWindowEvents_SinkHelper aEventSinkHelper = (ITraverseWindowEvents_SinkHelper) m_aEventSinkHelpers [i];
-						if (aEventSinkHelper.m_OnSetFinishPointDelegate != null && aEventSinkHelper.m_OnSetFinishPointDelegate.Equals (A_1))
+						if (aEventSinkHelper.m_OnSetFinishPointDelegate != null && aEventSinkHelper.m_OnSetFinishPointDelegate.Equals (handler))
 						{
 							m_aEventSinkHelpers.RemoveAt (i);
 							m_ConnectionPoint.Unadvise (aEventSinkHelper.m_dwCookie);
@@ -518,7 +518,7 @@ namespace ESRI.ArcGIS.Editor
 		/// <summary>
 		/// Same pattern as add_OnChangeCourseType; this sink carries only the activate handler.
 		/// </summary>
-		public void add_OnActivate (ITraverseWindowEvents_OnActivateEventHandler A_1)
+		public void add_OnActivate (ITraverseWindowEvents_OnActivateEventHandler handler)
 		{
 			lock (this)
 			{
@@ -529,13 +529,13 @@ namespace ESRI.ArcGIS.Editor
 				int cookie = 0;
 				m_ConnectionPoint.Advise (aEventSinkHelper, out cookie);
 				aEventSinkHelper.m_dwCookie = cookie;
-				aEventSinkHelper.m_OnActivateDelegate = A_1;
+				aEventSinkHelper.m_OnActivateDelegate = handler;
 				m_aEventSinkHelpers.Add (aEventSinkHelper);
 			}
 		}
 
 		//Unadvise function (see remove_OnChangeCourseType)
-		public void remove_OnActivate (ITraverseWindowEvents_OnActivateEventHandler A_1)
+		public void remove_OnActivate (ITraverseWindowEvents_OnActivateEventHandler handler)
 		{
 			lock (this)
 			{
@@ -545,7 +545,7 @@ namespace ESRI.ArcGIS.Editor
 					for (int i = 0; i < nCount; i++)
 					{
 						ITraverseWindowEvents_SinkHelper aEventSinkHelper = (ITraverseWindowEvents_SinkHelper) m_aEventSinkHelpers [i];
-						if (aEventSinkHelper.m_OnActivateDelegate != null && aEventSinkHelper.m_OnActivateDelegate.Equals (A_1))
+						if (aEventSinkHelper.m_OnActivateDelegate != null && aEventSinkHelper.m_OnActivateDelegate.Equals (handler))
 						{
 							m_aEventSinkHelpers.RemoveAt (i);
 							m_ConnectionPoint.Unadvise (aEventSinkHelper.m_dwCookie);
@@ -564,7 +564,7 @@ namespace ESRI.ArcGIS.Editor
 		/// <summary>
 		/// Same pattern as add_OnChangeCourseType; this sink carries only the deactivate handler.
 		/// </summary>
-		public void add_OnDeactivate (ITraverseWindowEvents_OnDeactivateEventHandler A_1)
+		public void add_OnDeactivate (ITraverseWindowEvents_OnDeactivateEventHandler handler)
 		{
 			lock (this)
 			{
@@ -575,13 +575,13 @@ namespace ESRI.ArcGIS.Editor
 				int cookie = 0;
 				m_ConnectionPoint.Advise (aEventSinkHelper, out cookie);
 				aEventSinkHelper.m_dwCookie = cookie;
-				aEventSinkHelper.m_OnDeactivateDelegate = A_1;
+				aEventSinkHelper.m_OnDeactivateDelegate = handler;
 				m_aEventSinkHelpers.Add (aEventSinkHelper);
 			}
 		}
 
 		//Unadvise function (see remove_OnChangeCourseType)
-		public void remove_OnDeactivate (ITraverseWindowEvents_OnDeactivateEventHandler A_1)
+		public void remove_OnDeactivate (ITraverseWindowEvents_OnDeactivateEventHandler handler)
 		{
 			lock (this)
 			{
@@ -591,7 +591,7 @@ namespace ESRI.ArcGIS.Editor
 					for (int i = 0; i < nCount; i++)
 					{
 						ITraverseWindowEvents_SinkHelper aEventSinkHelper = (ITraverseWindowEvents_SinkHelper) m_aEventSinkHelpers [i];
-						if (aEventSinkHelper.m_OnDeactivateDelegate != null && aEventSinkHelper.m_OnDeactivateDelegate.Equals (A_1))
+						if (aEventSinkHelper.m_OnDeactivateDelegate != null && aEventSinkHelper.m_OnDeactivateDelegate.Equals (handler))
 						{
 							m_aEventSinkHelpers.RemoveAt (i);
 							m_ConnectionPoint.Unadvise (aEventSinkHelper.m_dwCookie);
@@ -611,7 +611,7 @@ namespace ESRI.ArcGIS.Editor
 		/// Same pattern as add_OnChangeCourseType; this sink carries only the position-changed
 		/// handler.
 		/// </summary>
-		public void add_OnPositionChanged (ITraverseWindowEvents_OnPositionChangedEventHandler A_1)
+		public void add_OnPositionChanged (ITraverseWindowEvents_OnPositionChangedEventHandler handler)
 		{
 			lock (this)
 			{
@@ -622,13 +622,13 @@ namespace ESRI.ArcGIS.Editor
 				int cookie = 0;
 				m_ConnectionPoint.Advise (aEventSinkHelper, out cookie);
 				aEventSinkHelper.m_dwCookie = cookie;
-				aEventSinkHelper.m_OnPositionChangedDelegate = A_1;
+				aEventSinkHelper.m_OnPositionChangedDelegate = handler;
 				m_aEventSinkHelpers.Add (aEventSinkHelper);
 			}
 		}
 
 		//Unadvise function (see remove_OnChangeCourseType)
-		public void remove_OnPositionChanged (ITraverseWindowEvents_OnPositionChangedEventHandler A_1)
+		public void remove_OnPositionChanged (ITraverseWindowEvents_OnPositionChangedEventHandler handler)
 		{
 			lock (this)
 			{
@@ -638,7 +638,7 @@ namespace ESRI.ArcGIS.Editor
 					for (int i = 0; i < nCount; i++)
 					{
 						ITraverseWindowEvents_SinkHelper aEventSinkHelper = (ITraverseWindowEvents_SinkHelper) m_aEventSinkHelpers [i];
-						if (aEventSinkHelper.m_OnPositionChangedDelegate != null && aEventSinkHelper.m_OnPositionChangedDelegate.Equals (A_1))
+						if (aEventSinkHelper.m_OnPositionChangedDelegate != null && aEventSinkHelper.m_OnPositionChangedDelegate.Equals (handler))
 						{
 							m_aEventSinkHelpers.RemoveAt (i);
 							m_ConnectionPoint.Unadvise (aEventSinkHelper.m_dwCookie);

@@ -43,7 +43,7 @@ namespace ESRI.ArcGIS.Editor
         /// delegate. Adding the same delegate twice creates two sinks and two connections, so it
         /// fires twice.
         /// </summary>
-        public void add_OnSelectionChanged(IAttributeWindowEvents_OnSelectionChangedEventHandler A_1)
+        public void add_OnSelectionChanged(IAttributeWindowEvents_OnSelectionChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -60,7 +60,7 @@ namespace ESRI.ArcGIS.Editor
                 // The cookie returned here is the only handle Unadvise accepts later, so it must
                 // be stored on the sink before the sink goes into the list.
                 this.m_ConnectionPoint.Advise(attachObject, out attachObject.m_dwCookie);
-                attachObject.m_OnSelectionChangedDelegate = A_1;
+                attachObject.m_OnSelectionChangedDelegate = handler;
                 // The sink joins the list only after Advise returns. If Advise throws, nothing is
                 // recorded and the lock is still released by the finally block.
                 this.m_aEventSinkHelpers.Add(attachObject);
@@ -75,7 +75,7 @@ namespace ESRI.ArcGIS.Editor
         /// Same pattern as OnSelectionChanged, with the delegate stored in the activate slot of a
         /// new sink.
         /// </summary>
-        public void add_OnActivate(IAttributeWindowEvents_OnActivateEventHandler A_1)
+        public void add_OnActivate(IAttributeWindowEvents_OnActivateEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -86,7 +86,7 @@ namespace ESRI.ArcGIS.Editor
                 }
                 IAttributeWindowEvents_SinkHelper attachObject = new IAttributeWindowEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(attachObject, out attachObject.m_dwCookie);
-                attachObject.m_OnActivateDelegate = A_1;
+                attachObject.m_OnActivateDelegate = handler;
                 this.m_aEventSinkHelpers.Add(attachObject);
             }
             finally
@@ -99,7 +99,7 @@ namespace ESRI.ArcGIS.Editor
         /// Same pattern as OnSelectionChanged, with the delegate stored in the deactivate slot of a
         /// new sink.
         /// </summary>
-        public void add_OnDeactivate(IAttributeWindowEvents_OnDeactivateEventHandler A_1)
+        public void add_OnDeactivate(IAttributeWindowEvents_OnDeactivateEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -110,7 +110,7 @@ namespace ESRI.ArcGIS.Editor
                 }
                 IAttributeWindowEvents_SinkHelper attachObject = new IAttributeWindowEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(attachObject, out attachObject.m_dwCookie);
-                attachObject.m_OnDeactivateDelegate = A_1;
+                attachObject.m_OnDeactivateDelegate = handler;
                 this.m_aEventSinkHelpers.Add(attachObject);
             }
             finally
@@ -123,7 +123,7 @@ namespace ESRI.ArcGIS.Editor
         /// Same pattern as OnSelectionChanged, with the delegate stored in the position-changed
         /// slot of a new sink.
         /// </summary>
-        public void add_OnPositionChanged(IAttributeWindowEvents_OnPositionChangedEventHandler A_1)
+        public void add_OnPositionChanged(IAttributeWindowEvents_OnPositionChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -134,7 +134,7 @@ namespace ESRI.ArcGIS.Editor
                 }
                 IAttributeWindowEvents_SinkHelper attachObject = new IAttributeWindowEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(attachObject, out attachObject.m_dwCookie);
-                attachObject.m_OnPositionChangedDelegate = A_1;
+                attachObject.m_OnPositionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(attachObject);
             }
             finally
@@ -147,9 +147,9 @@ namespace ESRI.ArcGIS.Editor
         /// Only casts the source object, which throws InvalidCastException if it is not a
         /// connection-point container. No native connection is made until a handler is added.
         /// </summary>
-        public IAttributeWindowEvents_EventProvider(object A_1)
+        public IAttributeWindowEvents_EventProvider(object source)
         {
-            this.m_ConnectionPointContainer = (IConnectionPointContainer) A_1;
+            this.m_ConnectionPointContainer = (IConnectionPointContainer) source;
         }
 
         public void Dispose()
@@ -180,7 +180,7 @@ namespace ESRI.ArcGIS.Editor
         /// handler added twice needs two removals. An unknown handler, or a call before any add,
         /// changes nothing.
         /// </summary>
-        public void remove_OnSelectionChanged(IAttributeWindowEvents_OnSelectionChangedEventHandler A_1)
+        public void remove_OnSelectionChanged(IAttributeWindowEvents_OnSelectionChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -195,7 +195,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IAttributeWindowEvents_SinkHelper helper = (IAttributeWindowEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (!(helper.m_OnSelectionChangedDelegate != null && helper.m_OnSelectionChangedDelegate.Equals(A_1)))
+                        if (!(helper.m_OnSelectionChangedDelegate != null && helper.m_OnSelectionChangedDelegate.Equals(handler)))
                         {
                             continue;
                         }
@@ -225,7 +225,7 @@ namespace ESRI.ArcGIS.Editor
         /// <summary>
         /// Same as remove_OnSelectionChanged, matching on the activate slot.
         /// </summary>
-        public void remove_OnActivate(IAttributeWindowEvents_OnActivateEventHandler A_1)
+        public void remove_OnActivate(IAttributeWindowEvents_OnActivateEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -236,7 +236,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IAttributeWindowEvents_SinkHelper helper = (IAttributeWindowEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (!(helper.m_OnActivateDelegate != null && helper.m_OnActivateDelegate.Equals(A_1)))
+                        if (!(helper.m_OnActivateDelegate != null && helper.m_OnActivateDelegate.Equals(handler)))
                         {
                             continue;
                         }
@@ -261,7 +261,7 @@ namespace ESRI.ArcGIS.Editor
         /// <summary>
         /// Same as remove_OnSelectionChanged, matching on the deactivate slot.
         /// </summary>
-        public void remove_OnDeactivate(IAttributeWindowEvents_OnDeactivateEventHandler A_1)
+        public void remove_OnDeactivate(IAttributeWindowEvents_OnDeactivateEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -272,7 +272,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IAttributeWindowEvents_SinkHelper helper = (IAttributeWindowEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (!(helper.m_OnDeactivateDelegate != null && helper.m_OnDeactivateDelegate.Equals(A_1)))
+                        if (!(helper.m_OnDeactivateDelegate != null && helper.m_OnDeactivateDelegate.Equals(handler)))
                         {
                             continue;
                         }
@@ -297,7 +297,7 @@ namespace ESRI.ArcGIS.Editor
         /// <summary>
         /// Same as remove_OnSelectionChanged, matching on the position-changed slot.
         /// </summary>
-        public void remove_OnPositionChanged(IAttributeWindowEvents_OnPositionChangedEventHandler A_1)
+        public void remove_OnPositionChanged(IAttributeWindowEvents_OnPositionChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -308,7 +308,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IAttributeWindowEvents_SinkHelper helper = (IAttributeWindowEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (!(helper.m_OnPositionChangedDelegate != null && helper.m_OnPositionChangedDelegate.Equals(A_1)))
+                        if (!(helper.m_OnPositionChangedDelegate != null && helper.m_OnPositionChangedDelegate.Equals(handler)))
                         {
                             continue;
                         }
@@ -345,7 +345,7 @@ namespace ESRI.ArcGIS.Editor
         /// Connects on first use and then advises a new sink holding only this delegate. Duplicates
         /// each get their own connection.
         /// </summary>
-        public void add_OnBeginMove(IEditToolEvents_OnBeginMoveEventHandler A_1)
+        public void add_OnBeginMove(IEditToolEvents_OnBeginMoveEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -356,7 +356,7 @@ namespace ESRI.ArcGIS.Editor
                 }
                 IEditToolEvents_SinkHelper attachObject = new IEditToolEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(attachObject, out attachObject.m_dwCookie);
-                attachObject.m_OnBeginMoveDelegate = A_1;
+                attachObject.m_OnBeginMoveDelegate = handler;
                 this.m_aEventSinkHelpers.Add(attachObject);
             }
             finally
@@ -368,7 +368,7 @@ namespace ESRI.ArcGIS.Editor
         /// <summary>
         /// Same pattern as add_OnBeginMove, with the delegate stored in the move slot.
         /// </summary>
-        public void add_OnMove(IEditToolEvents_OnMoveEventHandler A_1)
+        public void add_OnMove(IEditToolEvents_OnMoveEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -379,7 +379,7 @@ namespace ESRI.ArcGIS.Editor
                 }
                 IEditToolEvents_SinkHelper attachObject = new IEditToolEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(attachObject, out attachObject.m_dwCookie);
-                attachObject.m_OnMoveDelegate = A_1;
+                attachObject.m_OnMoveDelegate = handler;
                 this.m_aEventSinkHelpers.Add(attachObject);
             }
             finally
@@ -391,7 +391,7 @@ namespace ESRI.ArcGIS.Editor
         /// <summary>
         /// Same pattern as add_OnBeginMove, with the delegate stored in the finish-move slot.
         /// </summary>
-        public void add_OnFinishMove(IEditToolEvents_OnFinishMoveEventHandler A_1)
+        public void add_OnFinishMove(IEditToolEvents_OnFinishMoveEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -402,7 +402,7 @@ namespace ESRI.ArcGIS.Editor
                 }
                 IEditToolEvents_SinkHelper attachObject = new IEditToolEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(attachObject, out attachObject.m_dwCookie);
-                attachObject.m_OnFinishMoveDelegate = A_1;
+                attachObject.m_OnFinishMoveDelegate = handler;
                 this.m_aEventSinkHelpers.Add(attachObject);
             }
             finally
@@ -415,9 +415,9 @@ namespace ESRI.ArcGIS.Editor
         /// Casting fails with InvalidCastException if the source is not a connection-point
         /// container. The connection point itself is looked up later by Init.
         /// </summary>
-        public IEditToolEvents_EventProvider(object A_1)
+        public IEditToolEvents_EventProvider(object source)
         {
-            this.m_ConnectionPointContainer = (IConnectionPointContainer) A_1;
+            this.m_ConnectionPointContainer = (IConnectionPointContainer) source;
         }
 
         public void Dispose()
@@ -447,7 +447,7 @@ namespace ESRI.ArcGIS.Editor
         /// Unadvises and drops only the first sink whose begin-move delegate equals the argument.
         /// When that was the last sink, the connection point is released so a later add reconnects.
         /// </summary>
-        public void remove_OnBeginMove(IEditToolEvents_OnBeginMoveEventHandler A_1)
+        public void remove_OnBeginMove(IEditToolEvents_OnBeginMoveEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -458,7 +458,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditToolEvents_SinkHelper helper = (IEditToolEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (!(helper.m_OnBeginMoveDelegate != null && helper.m_OnBeginMoveDelegate.Equals(A_1)))
+                        if (!(helper.m_OnBeginMoveDelegate != null && helper.m_OnBeginMoveDelegate.Equals(handler)))
                         {
                             continue;
                         }
@@ -483,7 +483,7 @@ namespace ESRI.ArcGIS.Editor
         /// <summary>
         /// Same as remove_OnBeginMove, matching on the move slot.
         /// </summary>
-        public void remove_OnMove(IEditToolEvents_OnMoveEventHandler A_1)
+        public void remove_OnMove(IEditToolEvents_OnMoveEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -494,7 +494,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditToolEvents_SinkHelper helper = (IEditToolEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (!(helper.m_OnMoveDelegate != null && helper.m_OnMoveDelegate.Equals(A_1)))
+                        if (!(helper.m_OnMoveDelegate != null && helper.m_OnMoveDelegate.Equals(handler)))
                         {
                             continue;
                         }
@@ -519,7 +519,7 @@ namespace ESRI.ArcGIS.Editor
         /// <summary>
         /// Same as remove_OnBeginMove, matching on the finish-move slot.
         /// </summary>
-        public void remove_OnFinishMove(IEditToolEvents_OnFinishMoveEventHandler A_1)
+        public void remove_OnFinishMove(IEditToolEvents_OnFinishMoveEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -530,7 +530,7 @@ namespace ESRI.ArcGIS.Editor
                     for (int i = 0; i < count; i++)
                     {
                         IEditToolEvents_SinkHelper helper = (IEditToolEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if (!(helper.m_OnFinishMoveDelegate != null && helper.m_OnFinishMoveDelegate.Equals(A_1)))
+                        if (!(helper.m_OnFinishMoveDelegate != null && helper.m_OnFinishMoveDelegate.Equals(handler)))
                         {
                             continue;
                         }
